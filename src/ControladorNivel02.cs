@@ -51,9 +51,9 @@ public class ControladorNivel02 : MonoBehaviour {
 				counter = 0;
 				// A failed entry left from an earlier visit becomes "reset" so the keypad starts
 				// clean on reopening.
-				if(tecladoControler.claveDigitada.Contains("failed"))
+				if(controllerCalculadora.claveDigitada.Contains("failed"))
 				{
-					tecladoControler.claveDigitada = "reset";
+					controllerCalculadora.claveDigitada = "reset";
 				}
 			}
 		}

@@ -87,9 +87,9 @@ public class controllerNivel03 : MonoBehaviour {
 			{
 				counter = 0;
 				// A failed entry left from before becomes "reset" so the keypad starts clean.
-				if(tecladoControler.claveDigitada.Length > 0 && tecladoControler.claveDigitada.Contains("failed"))
+				if(controllerCalculadora.claveDigitada.Length > 0 && controllerCalculadora.claveDigitada.Contains("failed"))
 				{
-					tecladoControler.claveDigitada = "reset";
+					controllerCalculadora.claveDigitada = "reset";
 				}
 			}
 		}

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class resetDVDKey : MonoBehaviour {
 
-	public manageBoton managerBoton1, managerBoton2, managerBoton3, managerBoton4;
+	public manageBotonCalculadora managerBoton1, managerBoton2, managerBoton3, managerBoton4;
 	
 	// Use this for initialization
 	void Start () {

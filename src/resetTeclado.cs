@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class resetTeclado : MonoBehaviour {
 
-	public manageBoton managerBoton0, managerBoton1, managerBoton2, managerBoton3, managerBoton4, managerBoton5, managerBoton6, managerBoton7, managerBoton8, managerBoton9;
+	public manageBotonCalculadora managerBoton0, managerBoton1, managerBoton2, managerBoton3, managerBoton4, managerBoton5, managerBoton6, managerBoton7, managerBoton8, managerBoton9;
 	// Use this for initialization
 	void Start () {
 
