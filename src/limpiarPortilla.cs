@@ -48,12 +48,12 @@ public class limpiarPortilla : MonoBehaviour
 			//Le seteo la transparencia actual.
 			parchePortillaLimpia.GetComponent<SpriteRenderer>().color = new Vector4(1f, 1f, 1f, trasparencia);
 			
-			//Se calcula en un vector3 la distancia entre la posicion de mouse y el objeto. 
-			offset = gameObject.transform.localPosition - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-			
 			// screenPoint.z stays 0, so the towel is placed at the camera's depth along the click
 			// ray.
 			toallaParaLimpiar.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
+			
+			//Se calcula en un vector3 la distancia entre la posicion de mouse y la toalla. 
+			offset = toallaParaLimpiar.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		}
 	
 	}
