@@ -16,7 +16,7 @@ public class controlladorLuz : MonoBehaviour {
 
 	}
 
-  public bool getLuzPagada() {
+  public bool getLuzApagada() {
     return luzApagada;
   }
 

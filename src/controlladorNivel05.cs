@@ -190,13 +190,13 @@ public class controlladorNivel05 : MonoBehaviour {
 
   private void enableGanchoLamparaCollider() {
     // The hook collider is only toggled while the light is on. After that it keeps its last state.
-    if (!controllerLuz.getLuzPagada() && !ganchoLamparaCollider.activeSelf) {
+    if (!controllerLuz.getLuzApagada() && !ganchoLamparaCollider.activeSelf) {
       ganchoLamparaCollider.SetActive(true);
     }
   }
 
   private void disableGanchoLamparaCollider() {
-    if (!controllerLuz.getLuzPagada() && ganchoLamparaCollider.activeSelf) {
+    if (!controllerLuz.getLuzApagada() && ganchoLamparaCollider.activeSelf) {
       ganchoLamparaCollider.SetActive(false);
     }
   }
