@@ -114,8 +114,7 @@ public static class SPFacebookAnalytics {
 	
 	
 	/// <summary>
-	/// The rating itself is the summed value, cast to float, and MaxRating gives its scale, for
-	/// example 4 out of 5.
+	/// The rating itself is the summed value, and MaxRating gives its scale, for example 4 out of 5.
 	/// </summary>
 	public static void Rated(int Rating, string ContentType, string ContentId, int MaxRating){
 		Dictionary<string, object>  parameters = new Dictionary<string, object>();
@@ -124,7 +123,7 @@ public static class SPFacebookAnalytics {
 		parameters["fb_content_id"] = ContentId;
 		parameters["fb_max_rating_value"] = MaxRating;
 		
-		FB.AppEvents.LogEvent ("fb_mobile_rate",  (float) Rating, parameters);
+		FB.AppEvents.LogEvent ("fb_mobile_rate",  Rating, parameters);
 	}
 	
 	

@@ -35,7 +35,7 @@ public class manageComputadoraBoton : MonoBehaviour {
 			}
 			else if(letraShown > 0)
 			{
-				letras[(letraShown-1)].SetActive(false);
+				letras[letraShown-1].SetActive(false);
 			}
 			
 			updateController();
