@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Escena;
 
-// Jobs 8 to 11: the number, calculator, letter and symbol locks.
+// The number, calculator, letter and symbol locks.
 public class CandadosTests {
 	static GameObject[] Objetos(Component[] scripts) {
 		return scripts.Select(script => script.gameObject).ToArray();

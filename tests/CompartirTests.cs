@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Escena;
 
-// Jobs 21 to 23: sharing an image to Instagram and the Facebook wrappers.
+// Sharing an image to Instagram and the Facebook wrappers.
 public class CompartirTests {
 	static InstagramPostResult? Resultado(Action accion) {
 		InstagramPostResult? resultado = null;

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Escena;
 
-// Jobs 1 to 7: the rooms, their two views, the close-ups and the back key.
+// The rooms, their two views, the close-ups and the back key.
 public class NivelesTests {
 	static ControladorNivel02 Nivel02(Escena e) {
 		ControladorNivel02 n = e.Script<ControladorNivel02>();

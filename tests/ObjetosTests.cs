@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static Escena;
 
-// Jobs 12 to 20: the inventory items and the hotspots.
+// The inventory items and the hotspots.
 public class ObjetosTests {
 	[Fact]
 	public void ManagePapel_SeleccionaYDeselecciona() {
